@@ -1,0 +1,83 @@
+using Microsoft.Web.WebView2.Core;
+using Obsalin.Shared;
+using Sunny.UI;
+using System;
+
+namespace Obsalin
+{
+    public partial class FrmGallaDex : Obsalin.FrmWithCallBack
+    {
+        #region ---
+        void IncrementProgress()
+        {
+            Progres.Value = Progres.Value + 1;
+        }
+
+        void AfterLoginPrc()
+        {
+            Session.IsStopScroll = true;
+            Session.IsProcessing = false;
+
+            Category.Enabled = true;
+            LimitResults.Enabled = true;
+
+            SaveToList.Enabled = true;
+
+            BtnAddList.Enabled = true;
+            BtnRefreshList.Enabled = true;
+            BtnOtherOptions.Enabled = true;
+            BtnActions.Enabled = true;
+            BtnProses.Text = BaseConfig<CT>.Current.Start;
+            BtnProses.Enabled = true;
+            Progres.Visible = false;
+            BtnExportToExcel.Visible = Result.Datas.Count > 0;
+
+            timerSaveSetting.Enabled = false;
+            timerSaveToDb.Enabled = false;
+
+            Session.LastUpdate = DateTime.Now;
+
+            SaveSession(false);
+        }
+
+        void CloseWait()
+        {
+            TimerWaiting.Stop();
+            Waiting.Visible = false;
+        }
+
+        void ResumeLastProcess()
+        {
+            BtnContinue.Visible = false;
+            string lp = Session.LastProcess;
+
+            if (lp == AppSession.SossN)
+            {
+                LimitResults.Enabled = Category.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false; 
+                Progres.Visible = Session.IsStopScroll = true;
+                BtnExportToExcel.Visible = false;
+                Session.IsProcessing = true;
+                BtnProses.Text = BaseConfig<CT>.Current.Stop;
+                BtnProses.Enabled = true;
+
+                timerSaveSetting.Enabled = true;
+                timerSaveToDb.Enabled = true;
+
+                GetDetail();
+            }
+        }
+
+        void InitWebsite()
+        {
+            // init filter url
+
+            if (!String.IsNullOrEmpty(Session.Cfg.FilterUrls))
+            {
+                string[] vs = Session.Cfg.FilterUrls.Split($" {AppSession.SEV} ", StringSplitOptions.None);
+
+                Browser.InitFilterUrl(vs, CoreWebView2WebResourceContext.All);
+            }
+        }
+        #endregion
+    }
+}

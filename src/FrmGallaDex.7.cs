@@ -1,0 +1,95 @@
+using Obsalin.Services;
+using System;
+using System.Threading.Tasks;
+using Sunny.UI;
+
+namespace Obsalin
+{
+	public partial class FrmGallaDex : FrmWithCallBack
+	{
+		private async void btnLogout_ClickAsync(object sender, EventArgs e)
+		{
+			bool Confirmed = ShowAskDialog(Module1.SERT("", 617821478), Module1.SERT("", 119868408), UIStyle.Orange);
+			if (Confirmed)
+			{
+				string ret = await WebView2Helper.ClearCache(Browser.WebView);
+				if (!string.IsNullOrEmpty(ret))
+				{
+					UIMessageTip.ShowOk(BaseConfig<CT>.Current.Successfully);
+					await Browser.NavigateToAsync(ret);
+				}
+			}
+		}
+
+		private async void UpdateTitle()
+		{
+			try
+			{
+				Invoke(new Action(async () =>
+				{
+					Text = Module1.SERT("ࡼࡗࡏ࠻") + Session.UniqueName;
+					MM_LB_Title.Text = GeneralParam.AppCode;
+
+					bool val = Session.IsUseCaptcha;
+					if (cbxUseCaptcha.Checked != val)
+					{
+						cbxUseCaptcha.Checked = val;
+					}
+				}));
+			}
+			catch (Exception ex)
+			{
+				AddLog(Module1.SERT("", 2015451923) + ex.Message, Module1.SERT("⚇⚰⚰⚭⚰", 977086146), true);
+			}
+		}
+
+		public async void GetDetail()
+		{
+			int Step = 0;
+			try
+			{
+				Step = 1;
+				Session.LastProcess = Module1.SERT("", 883527336);
+				Step = 2;
+				int wait = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
+				ShowWaiting(wait);
+				await Task.Delay(wait * 1000);
+
+				Step = 6;
+				var ret = await Driver.FindElementSafe(Module1.SERT("", 1620987536), true);
+				if (ret != null)
+				{
+					Step = 7;
+					StopScrape();
+					AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("", 1683246064), true);
+					ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, true);
+					return;
+				}
+
+				Step = 7;
+				await GetList();
+				int count = Session.Targets.Count;
+				Step = 8;
+				if (count > 0)
+				{
+					if (!Session.IsProcessing)
+					{
+						return;
+					}
+					GetDetail();
+				}
+				else
+				{
+					Session.IsStopScroll = true;
+					AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("넄넣넫넢", 1003598157), true);
+					StopScrape();
+				}
+			}
+			catch (Exception ex)
+			{
+				AddLog(string.Format(Module1.SERT("", 1623040955), Step, ex.Message), Module1.SERT("酃酴酴酩酴", 1246990598), true);
+				StopScrape();
+			}
+		}
+	}
+}

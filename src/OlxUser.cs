@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+	public class OlxUser
+	{
+		public OlxUserData data { get; set; }
+	}
+}
