@@ -2,7 +2,6 @@
  * Wraps one account for the host. The working form is built first because the template form, which
  * the host displays, takes it, and stop, reset and start all act on that working form.
  */
-using Obsalin.Properties;
 using System.Threading.Tasks;
 
 namespace Obsalin

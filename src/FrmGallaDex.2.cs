@@ -1,10 +1,6 @@
 using Mapster;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevTools.Dom;
 using Newtonsoft.Json;
-using Obsalin.Funcs;
-using Obsalin.Properties;
-using Obsalin.Shared.Control;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
@@ -270,7 +266,7 @@ namespace Obsalin
             Category.TextAlignment = ContentAlignment.MiddleLeft;
             Category.Watermark = global::Module1.SERT("", 446291567);
             Category.ZoomScaleRect = new Rectangle(0, 0, 0, 0);
-            Category.SelectedIndexChanged += Category_SelectedIndexChanged;
+            Category.SelectedIndexChanged += viewWebView_Click;
             // 
             // LblCategory
             // 
@@ -319,7 +315,7 @@ namespace Obsalin
             BtnOtherOptions.TabIndex = 11;
             BtnOtherOptions.Text = global::Module1.SERT("", 1802351366);
             BtnOtherOptions.ZoomScaleRect = new Rectangle(0, 0, 0, 0);
-            BtnOtherOptions.Click += BtnOtherOptions_Click;
+            BtnOtherOptions.Click += BtnSetting_Click;
             // 
             // BtnActions
             // 
@@ -546,14 +542,14 @@ namespace Obsalin
             MnClearCache.Name = global::Module1.SERT("", 156598805);
             MnClearCache.Size = new Size(162, 26);
             MnClearCache.Text = global::Module1.SERT("", 1623111150);
-            MnClearCache.Click += MnClearCache_Click;
+            MnClearCache.Click += btnLogout_ClickAsync;
             // 
             // MnTest
             // 
             MnTest.Name = global::Module1.SERT("ᏦᏅ\u13FFᏎᏘᏟ", 1061753771);
             MnTest.Size = new Size(162, 26);
             MnTest.Text = global::Module1.SERT("핈핹핯함", 329438492);
-            MnTest.Click += MnTest_Click;
+            MnTest.Click += viewWebView_Click;
             // 
             // FrmGallaDex
             // 

@@ -1,5 +1,4 @@
 using Microsoft.Web.WebView2.Core;
-using Obsalin.Shared;
 using Sunny.UI;
 using System;
 
@@ -53,18 +52,22 @@ namespace Obsalin
 
             if (lp == AppSession.SossN)
             {
-                LimitResults.Enabled = Category.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false; 
-                Progres.Visible = Session.IsStopScroll = true;
-                BtnExportToExcel.Visible = false;
-                Session.IsProcessing = true;
-                BtnProses.Text = BaseConfig<CT>.Current.Stop;
-                BtnProses.Enabled = true;
-
-                timerSaveSetting.Enabled = true;
-                timerSaveToDb.Enabled = true;
-
+                SetProcessingState();
                 GetDetail();
             }
+        }
+
+        void SetProcessingState()
+        {
+            LimitResults.Enabled = Category.Enabled = SaveToList.Enabled = BtnOtherOptions.Enabled = BtnActions.Enabled = false; 
+            Progres.Visible = Session.IsStopScroll = true;
+            BtnExportToExcel.Visible = false;
+            Session.IsProcessing = true;
+            BtnProses.Text = BaseConfig<CT>.Current.Stop;
+            BtnProses.Enabled = true;
+
+            timerSaveSetting.Enabled = true;
+            timerSaveToDb.Enabled = true;
         }
 
         void InitWebsite()

@@ -8,13 +8,10 @@ using static System.Net.WebRequestMethods;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Timers;
-using Serenity.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Microsoft.Web.WebView2.Core;
 using Mapster;
-using Z.ExtensionMethods;
-using Extensions = Serenity.Services.Extensions;
 
 namespace Obsalin
 {

@@ -9,8 +9,6 @@ using System.Timers;
 using System.Windows.Forms;
 using AngleSharp;
 using AngleSharp.Dom;
-using Obsalin.Server;
-using Serenity.Services;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 using HtmlElement = WebView2.DevTools.Dom.HtmlElement;

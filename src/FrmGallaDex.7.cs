@@ -1,4 +1,3 @@
-using Obsalin.Services;
 using System;
 using System.Threading.Tasks;
 using Sunny.UI;
@@ -18,28 +17,6 @@ namespace Obsalin
 					UIMessageTip.ShowOk(BaseConfig<CT>.Current.Successfully);
 					await Browser.NavigateToAsync(ret);
 				}
-			}
-		}
-
-		private async void UpdateTitle()
-		{
-			try
-			{
-				Invoke(new Action(async () =>
-				{
-					Text = Module1.SERT("ࡼࡗࡏ࠻") + Session.UniqueName;
-					MM_LB_Title.Text = GeneralParam.AppCode;
-
-					bool val = Session.IsUseCaptcha;
-					if (cbxUseCaptcha.Checked != val)
-					{
-						cbxUseCaptcha.Checked = val;
-					}
-				}));
-			}
-			catch (Exception ex)
-			{
-				AddLog(Module1.SERT("", 2015451923) + ex.Message, Module1.SERT("⚇⚰⚰⚭⚰", 977086146), true);
 			}
 		}
 
@@ -67,7 +44,7 @@ namespace Obsalin
 				}
 
 				Step = 7;
-				await GetList();
+				await ExtractDataAsync();
 				int count = Session.Targets.Count;
 				Step = 8;
 				if (count > 0)
@@ -76,7 +53,7 @@ namespace Obsalin
 					{
 						return;
 					}
-					GetDetail();
+					await ReadyCrawling();
 				}
 				else
 				{

@@ -236,14 +236,26 @@ namespace Obsalin {
 
         }
 
-        /// <summary>
-        ///  Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose( bool disposing ) {
-            if ( disposing && ( components != null ) ) {
-                components.Dispose();
+        private async void UpdateTitle()
+        {
+            try
+            {
+                Invoke(new Action(async () =>
+                {
+                    Text = Module1.SERT("ࡼࡗࡏ࠻") + Session.UniqueName;
+                    MM_LB_Title.Text = GeneralParam.AppCode;
+
+                    bool val = Session.IsUseCaptcha;
+                    if (cbxUseCaptcha.Checked != val)
+                    {
+                        cbxUseCaptcha.Checked = val;
+                    }
+                }));
             }
-            base.Dispose( disposing );
+            catch (Exception ex)
+            {
+                AddLog(Module1.SERT("", 2015451923) + ex.Message, Module1.SERT("⚇⚰⚰⚭⚰", 977086146), true);
+            }
         }
     }
 }

@@ -101,14 +101,14 @@ namespace Obsalin
                     IntervalDetailMin.Text = "1";
                 if (IntervalDetailMax.Text == "")
                     IntervalDetailMax.Text = "1";
-                if (FilterUrls.Text.Right(1) == "\r\n")
+                if (StringHelper.Right(FilterUrls.Text, 1) == ";")
                 {
-                    FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+                    FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
                 }
 
                 index = 3;
                 Session.Cfg.Username = Username.Text;
-                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.Password = Extensions.EncryptRSA(Password.Text, "");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
@@ -138,7 +138,7 @@ namespace Obsalin
             FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
             PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
             if (string.IsNullOrEmpty(cfg.Password) == false)
-                Password.Text = cfg.Password.DecryptRSA("RSA_KEY_PLACEHOLDER");
+                Password.Text = Extensions.DecryptRSA(cfg.Password, "");
             IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
             IntervalListMin.Text = cfg.IntervalListMin.ToString();
             IntervalListMax.Text = cfg.IntervalListMax.ToString();
@@ -179,27 +179,26 @@ namespace Obsalin
             var str = ""; 
             try         
             {
-                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", ""); 
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("-", ""); 
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 
                 if(string.IsNullOrEmpty(PhoneFormat.Text) ==false)
                 if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                 {
-                    var pf = PhoneFormat.Text;
-                    string prefix = pf.GetBetween(pf[0].ToString(), "*");
-                    var spl = FilterPhoneInitial.Text.Split(",", StringSplitOptions.None).ToList();
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "(", ")");
+                    var spl = Extensions.Split(FilterPhoneInitial.Text, ";", StringSplitOptions.None);
                     List<string> lst1 = new List<string>();
                     foreach(var s in spl)
-                        lst1.Add(prefix + s + "*");
+                        lst1.Add(prefix + s + "##");
                      
                     str = string.Join(",", lst1);
                 }
             }
             catch (Exception ex)
             {
-                App.Debug("SetFilterPhoneInitial " + ex.Message);
+                App.Debug("SetFilterPhoneInitial Error:" + ex.Message, "");
             }
-            FilterPhoneInitialInfo.Text = str + " = " + BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = str + ":" + BaseConfig<CT>.Current.PhoneInitial;
 
         }
 

@@ -15,24 +15,32 @@ namespace Obsalin
 		/// Pincode is the only property whose name starts with a capital letter. C# member names
 		/// are case-sensitive, so callers must use that exact spelling.
 		/// </summary>
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _pincode;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _addressLine1;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _addressLine2;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _locality;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _city;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _state;
 
 		/// <summary>
 		/// Latitude and longitude are strings, so a value such as "12.97" is stored as text. A
 		/// caller that needs arithmetic must parse it and handle null or malformed text itself.
 		/// </summary>
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _latitude;
 
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private string _longitude;
 
 		public string Pincode

@@ -1,0 +1,50 @@
+/*
+ * Stand-in for Z.ExtensionMethods (not served by NuGet): the global Extensions class with only the
+ * string helpers this project calls.
+ */
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+
+public static class Extensions
+{
+    public static string[] Split(this string @this, string separator, StringSplitOptions option)
+    {
+        return @this.Split(new[] { separator }, option);
+    }
+
+    /// <summary>Encrypts with the RSA key kept in the key container named by key; the result is Base64.</summary>
+    public static string EncryptRSA(this string @this, string key)
+    {
+        using (var rsa = KeyContainer(key))
+        {
+            return Convert.ToBase64String(rsa.Encrypt(Encoding.UTF8.GetBytes(@this), true));
+        }
+    }
+
+    public static string DecryptRSA(this string @this, string key)
+    {
+        using (var rsa = KeyContainer(key))
+        {
+            return Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(@this), true));
+        }
+    }
+
+    private static RSACryptoServiceProvider KeyContainer(string key)
+    {
+        return new RSACryptoServiceProvider(new CspParameters { KeyContainerName = key }) { PersistKeyInCsp = true };
+    }
+
+    public static string ReplaceByEmpty(this string @this, params string[] values)
+    {
+        return values.Aggregate(@this, (s, v) => string.IsNullOrEmpty(v) ? s : s.Replace(v, ""));
+    }
+
+    /// <summary>The text after the first occurrence of value, or "" when value is absent.</summary>
+    public static string GetAfter(this string @this, string value)
+    {
+        var i = @this.IndexOf(value, StringComparison.Ordinal);
+        return i < 0 ? "" : @this.Substring(i + value.Length);
+    }
+}
