@@ -14,7 +14,7 @@ public static class Extensions
         return @this.Split(new[] { separator }, option);
     }
 
-    /// <summary>Encrypts with the RSA key kept in the key container named by key; the result is Base64.</summary>
+    /// <summary>Encrypts with the RSA key pair kept in the key container that key names; the result is Base64.</summary>
     public static string EncryptRSA(this string @this, string key)
     {
         using (var rsa = KeyContainer(key))
@@ -33,7 +33,8 @@ public static class Extensions
 
     private static RSACryptoServiceProvider KeyContainer(string key)
     {
-        return new RSACryptoServiceProvider(new CspParameters { KeyContainerName = key }) { PersistKeyInCsp = true };
+        // Mono keeps no pair for an empty container name, so every name gets a prefix.
+        return new RSACryptoServiceProvider(new CspParameters { KeyContainerName = "Extensions." + key }) { PersistKeyInCsp = true };
     }
 
     public static string ReplaceByEmpty(this string @this, params string[] values)

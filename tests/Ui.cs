@@ -15,6 +15,7 @@ namespace Obsalin.Tests
     /// <summary>Runs each test on one UI thread with a message loop, as the host runs the plug-in.</summary>
     public static class Ui
     {
+        private static Exception error;
         private static readonly Control Loop = StartLoop();
 
         public static string Site(string page) => new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site", page)).AbsoluteUri;
@@ -25,6 +26,8 @@ namespace Obsalin.Tests
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => error = e.Exception;
                 loop = new Control();
                 loop.CreateControl();
                 ready.Set();
@@ -46,6 +49,8 @@ namespace Obsalin.Tests
             }));
             Assert.True(task.Wait(120000), "the test did not end in time");
             task.GetAwaiter().GetResult();
+            var thrown = Interlocked.Exchange(ref error, null);
+            Assert.True(thrown == null, "the form threw: " + thrown);
         }
 
         public static async Task Until(Func<bool> done, int timeout = 45000)
