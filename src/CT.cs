@@ -19,7 +19,7 @@ namespace Obsalin
         public string DetailDataNotFound { get; set; } = "Detail data not found";
         public string LinkToUserNotFound { get; set; } = "Link to the user not found";
         public string DuplicateData { get; set; } = "Duplicate data";
-        public string Completed { get; set; } = "{ToolName} has completed";
+        public string Completed { get; set; } = "The run has completed";
         public string Options { get; set; } = "Options";
         public string Filters { get; set; } = "Filters";
         public string Login { get; set; } = "Login";

@@ -42,6 +42,7 @@ namespace Obsalin
             Result.Datas = Session.Results;
             Log.Datas = Session.Logs;
             Result.AdaPerubahan = Log.AdaPerubahan = true;
+            BtnExportToExcel.Visible = Result.Datas.Count > 0;
             LimitResults.Text = Session.TargetLimit.ToString();
             IsDebug.Checked = Session.IsDebug;
             IsLoadImages.Checked = Session.IsLoadImage;

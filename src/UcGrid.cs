@@ -12,7 +12,7 @@ namespace Obsalin
         {
             ReadOnly = true;
             AllowUserToAddRows = false;
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
 
         public List<T> Datas { get; set; } = new List<T>();
