@@ -58,6 +58,7 @@ namespace Obsalin.Tests
                     });
                     plugin.Click("BtnOtherOptions");
                     Assert.Equal(new AppSettings().IntervalDetailMax.ToString(), max);
+                    Assert.Equal(0, plugin.Session.Cfg.IntervalDetailMax);
                     Assert.Equal(new AppSettings().PhoneFormat, format);
                     var prefix = StringHelper.GetBetween(format, "(", ")");
                     Assert.NotEqual("", prefix);
