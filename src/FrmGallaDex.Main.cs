@@ -191,9 +191,9 @@ namespace Obsalin
             ResumeLastProcess();
         }
 
-        private void BtnRefreshList_Click(object sender, EventArgs e)
+        private async void BtnRefreshList_Click(object sender, EventArgs e)
         {
-            StartSetDataList();
+            await SetDataList(false);
         }
 
         private async void BtnAddList_Click(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void AddedListShowsInSaveToList()
+        public void AddedListShowsInSaveToListAndStaysTickedAfterRefresh()
         {
             Ui.Run(async () =>
             {
@@ -55,6 +55,10 @@ namespace Obsalin.Tests
                     await Ui.Until(() => plugin.Control<UIComboTreeView>("SaveToList").Nodes.Count == 1);
                     Assert.Equal("Hot leads", plugin.Menu.Lists.Single().Name);
                     Assert.Equal("Hot leads", plugin.Control<UIComboTreeView>("SaveToList").Nodes[0].Text);
+                    plugin.Control<UIComboTreeView>("SaveToList").Nodes[0].Checked = true;
+                    plugin.Click("BtnRefreshList");
+                    await Ui.Until(() => plugin.Control<UIComboTreeView>("SaveToList").Nodes.Count == 1);
+                    Assert.True(plugin.Control<UIComboTreeView>("SaveToList").Nodes[0].Checked);
                 }
             });
         }
