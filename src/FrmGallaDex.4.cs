@@ -75,7 +75,8 @@ namespace Obsalin
                 var newFilterUrls = Session.Cfg.FilterUrls;
                 if (oldFilterUrls != newFilterUrls)
                 {
-                    Driver?.DisposeAsync();
+                    if (Driver != null)
+                        await Driver.DisposeAsync();
                     Browser?.DisposeBrowser();
                     SetupBrowser();
                     await Browser.InitBrowser();

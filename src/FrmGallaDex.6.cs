@@ -166,7 +166,7 @@ namespace Obsalin
                                 step = 19;
                                 Session.Targets.RemoveAll(x => x.Url == url);
                                 Result.AddData(lead);
-                                Session.LastUpdate = DateTime.Now;
+                                Session.LastUpdate = DateTime.UtcNow;
                                 SaveSession(false);
                                 ((dynamic)FrmMenu).SetDataLeadCountReceived(Account, Result.Datas.Count.ToString());
                                 step = 20;
@@ -191,7 +191,7 @@ namespace Obsalin
                 StopScrape();
                 timerSaveSetting.Enabled = false;
                 Session.LastProcess = SERT("", 1331940355);
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
                 SaveSession(false);
 
                 step = 24;

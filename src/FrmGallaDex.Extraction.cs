@@ -40,7 +40,7 @@ namespace Obsalin
 							data.Name = await links[0].GetAttributeAsync("");
 						}
 						step = 7;
-						if (!string.IsNullOrEmpty(Name))
+						if (links.Length > 0 && !string.IsNullOrEmpty(data.Url))
 						{
 							step = 8;
 							string extId = data.Url.GetAfter(Module1.SERT("癗", 1878881800));

@@ -18,12 +18,12 @@ namespace Obsalin {
             var url = this.web.Source.ToString();
             url.ScriptLog( Color.Blue );
 
-            url = "https://www.renrenor.id/sosialisasi";
+            var target = "https://www.renrenor.id/sosialisasi";
 
             if ( !url.StartsWith( "https://www.renrenor.id/fitur-rancangan-perundangan-dpr/" )
                 && !url.StartsWith( "https://www.renrenor.id/forum/" )
                 && !url.StartsWith( $"https://www.renrenor.id/sosialisasi" ) ) {
-                var script = $"window.location = '" + url + "'";
+                var script = $"window.location = '" + target + "'";
                 await web.ExecuteScriptAsync( script );
                 await Task.Delay( 2000 );
             }
@@ -80,7 +80,7 @@ namespace Obsalin {
                 foreach ( var card in cards ) {
                     var wag = card.CQ.FindSelector( "h5.Title" ).Text().Trim();
                     var nama_komisi = card.CQ.FindSelector( "h6.Title" ).Text().Trim();
-                    var regex = new Regex( @"((?:http|https)\:(?:.]+)?)" );
+                    var regex = new Regex( @"((?:http|https)\:(?:\S+)?)" );
                     var match = regex.Match( wag );
                     var url = "";
                     // Groups[0] always exists, so url is the empty string when nothing matched.
@@ -96,7 +96,7 @@ namespace Obsalin {
                     var newVal = new Wag() {
                         Nama = nama,
                         GroupChatUrl = url,
-                        Komisi = i,
+                        Komisi = i++,
                         NamaKomisi = nama_komisi,
                         HasError = false,
                         Link = link,
@@ -181,6 +181,7 @@ namespace Obsalin {
                     break;
                 }
                 var thisUpdates = new List<Wag>();
+                var matched = new List<Wag>();
 
                 var wags = context.Wags.ToList();
                 foreach ( var wag in wags )
@@ -188,7 +189,7 @@ namespace Obsalin {
                     // Rows are matched when a cell's text contains the stored name, not when it
                     // equals it.
                     if ( tbody.FindSelector( "div.m-datatable__cell" ).Where( x => x.TextContent.Trim().Contains( wag.Nama ) ).Count() <= 0 ) continue;
-                    var name = tbody.FindSelector( "div.m-datatable__cell" ).Where( x => x.TextContent.Trim().Contains( wag.Nama ) ).Take( 1 );
+                    var name = tbody.First( row => row.FindSelector( "div.m-datatable__cell" ).Any( x => x.TextContent.Trim().Contains( wag.Nama ) ) ).FindSelector( "div.m-datatable__cell" );
 
                     var komisi = name[ 1 ];
                     var nama = name[ 2 ];
@@ -208,15 +209,15 @@ namespace Obsalin {
                     };
 
                     thisUpdates.Add( newVal );
+                    matched.Add( wag );
                     num = num + 1;
 
                     html.Length.ScriptLog();
                 }
 
-                // Every stored entry is deleted, even if this page matched nothing. Only this
-                // page's matches remain after saving.
-                var update_wags = await context.Wags.SelectAsync();
-                if ( update_wags.Count > 0 ) await context.Wags.DeleteAsync();
+                // The stored entries this page matched are replaced by their updates; the others
+                // stay for the next pages.
+                if ( matched.Count > 0 ) context.Wags.RemoveRange( matched );
                 if ( thisUpdates.Count > 0 ) {
                     await context.Wags.AddRangeAsync( thisUpdates );
                     await context.SaveChangesAsync();

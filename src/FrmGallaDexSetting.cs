@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Mapster;
 using Sunny.UI;
 
 namespace Obsalin
@@ -9,6 +10,8 @@ namespace Obsalin
     public partial class FrmGallaDexSetting : UIEditForm
     {
         private AppSession Session;
+        private AppSettings OldCfg;
+        private bool Invalid = false;
         private bool SdhInit = false;
         private System.ComponentModel.IContainer components = null;
         private UITabControl Tab1;
@@ -50,6 +53,7 @@ namespace Obsalin
         {
             InitializeComponent();
             Session = session;
+            OldCfg = session.Cfg.Adapt<AppSettings>();
             TabOptions.BackColor = this.BackColor;
             TabFilters.BackColor = this.BackColor;
             App.TranslateForms.Add(this);
@@ -117,13 +121,24 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 var msg = string.Format("Error btn_OK_Click {0}：{1} ", index, ex.Message);
                 App.Debug(msg, "");
+                Invalid = true;
+                ShowWarningDialog(ex.Message);
             }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = Invalid;
+            Invalid = false;
+            if (!e.Cancel && DialogResult != DialogResult.OK)
+                Session.Cfg = OldCfg;
+            base.OnFormClosing(e);
         }
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)

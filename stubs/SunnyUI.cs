@@ -250,12 +250,18 @@ namespace Sunny.UI
 
         public UIEditForm()
         {
-            btnOK.Click += (s, e) => { IsOK = true; DialogResult = DialogResult.OK; };
             btnCancel.Click += (s, e) => { IsOK = false; DialogResult = DialogResult.Cancel; };
             Controls.AddRange(new Control[] { btnOK, btnCancel });
         }
 
         public bool IsOK { get; private set; }
+
+        /// <summary>OK closes the form after the form's own OK handlers ran, as Windows Forms settles the result after them.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            btnOK.Click += (s, a) => { IsOK = true; DialogResult = DialogResult.OK; };
+            base.OnLoad(e);
+        }
 
         /// <summary>Lays OK and Cancel out in the lower right corner and makes them the form's keys.</summary>
         public void Render()
@@ -264,6 +270,12 @@ namespace Sunny.UI
             btnOK.Location = new Point(btnCancel.Left - btnOK.Width - 8, btnCancel.Top);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
+        }
+
+        public void ShowWarningDialog(string msg, bool showMask = false)
+        {
+            string input = null;
+            UIMessageForm.Show(this, "", msg, false, ref input);
         }
     }
 

@@ -25,6 +25,23 @@ namespace Obsalin.Tests
         }
 
         [Fact]
+        public void ListingItemsWithoutALinkAreSkippedAndTheNextPageIsRead()
+        {
+            Ui.Run(async () =>
+            {
+                using (var plugin = new Plugin())
+                {
+                    await plugin.Start();
+                    plugin.Click("BtnProses");
+                    await Ui.Until(() => !plugin.Session.IsProcessing, 60000);
+                    Assert.Equal(2, plugin.Session.Page);
+                    Assert.Contains(plugin.Session.Logs, x => x.Message == CT.Current.LinkNextPageNotFound);
+                    Assert.StartsWith(Ui.Site("page-2.html"), plugin.Shown);
+                }
+            });
+        }
+
+        [Fact]
         public void StopDuringTheWaitEndsTheRun()
         {
             Ui.Run(async () =>

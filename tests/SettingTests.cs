@@ -59,10 +59,36 @@ namespace Obsalin.Tests
                     plugin.Click("BtnOtherOptions");
                     Assert.Equal(new AppSettings().IntervalDetailMax.ToString(), max);
                     Assert.Equal(0, plugin.Session.Cfg.IntervalDetailMax);
+                    Assert.Equal(new AppSettings().FilterPhoneInitial, plugin.Session.Cfg.FilterPhoneInitial);
                     Assert.Equal(new AppSettings().PhoneFormat, format);
                     var prefix = StringHelper.GetBetween(format, "(", ")");
                     Assert.NotEqual("", prefix);
                     Assert.Equal(prefix + "8##," + prefix + "9##:" + CT.Current.PhoneInitial, preview);
+                }
+            });
+        }
+
+        [Fact]
+        public void NonNumericIntervalWarnsKeepsTheDialogOpenAndCancelKeepsTheOptions()
+        {
+            Ui.Run(async () =>
+            {
+                using (var plugin = new Plugin())
+                {
+                    await plugin.Start();
+                    bool warned = false, open = false;
+                    Ui.Answer(false, dialog =>
+                    {
+                        Field<TextBox>(dialog, "IntervalListMin").Text = "2";
+                        Field<TextBox>(dialog, "IntervalNextPageMax").Text = "abc";
+                        Ui.Answer(true, warning => warned = true);
+                        Field<Button>(dialog, "btnOK").PerformClick();
+                        open = dialog.DialogResult == DialogResult.None;
+                    });
+                    plugin.Click("BtnOtherOptions");
+                    Assert.True(warned);
+                    Assert.True(open);
+                    Assert.Equal(0, plugin.Session.Cfg.IntervalListMin);
                 }
             });
         }
