@@ -90,8 +90,8 @@ namespace Obsalin {
                     if ( match.Success ) {
                         nama = nama.Replace( match.Value, "" ).Trim();
                     }
-                    // Each card must contain an a.link-wag element, or indexing [0] fails.
-                    var link = card.CQ.FindSelector( "a.link-wag" )[ 0 ].GetAttribute( "href" );
+                    // A card without an a.link-wag element keeps no link.
+                    var link = card.CQ.FindSelector( "a.link-wag" ).FirstOrDefault()?.GetAttribute( "href" );
 
                     var newVal = new Wag() {
                         Nama = nama,
