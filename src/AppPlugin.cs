@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 
 namespace Obsalin
 {
-	using System.Threading.Tasks;
-
 	public class AppPlugin : IPlugin2
 	{
 		public readonly Account Account;

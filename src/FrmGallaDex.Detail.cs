@@ -1,20 +1,11 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
-using System.Timers;
-using System.Windows.Forms;
-using AngleSharp;
-using AngleSharp.Dom;
 using Sunny.UI;
-using WebView2.DevTools.Dom;
-using HtmlElement = WebView2.DevTools.Dom.HtmlElement;
 using Mapster;
 using Newtonsoft.Json;
-using Timer = System.Timers.Timer;
 using static Module1;
 
 namespace Obsalin

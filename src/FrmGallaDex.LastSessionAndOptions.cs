@@ -1,17 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-using WebView2.DevTools.Dom;
-using static System.Net.Mime.MediaTypeNames;
-using static System.Net.WebRequestMethods;
-using System.Runtime.CompilerServices;
-using System.Security.Policy;
-using System.Timers;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Microsoft.Web.WebView2.Core;
-using Mapster;
 
 namespace Obsalin
 {

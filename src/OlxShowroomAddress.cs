@@ -5,7 +5,6 @@
  * giveMeString methods return fixed literals and are independent of any instance and of each
  * other.
  */
-using Obsalin;
 
 namespace Obsalin
 {

@@ -4,7 +4,6 @@
  * returned unchanged. The class also has static methods that each return a fixed text literal and
  * share no state with the instance data.
  */
-using Obsalin;
 
 namespace Obsalin
 {
