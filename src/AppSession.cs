@@ -12,9 +12,9 @@ namespace Obsalin
     public class AppSession
     {
         /// <summary>The LastProcess that ReadyCrawling writes: a session stopped there resumes in the detail step.</summary>
-        public static readonly string SossN = global::Module1.SERT("丰并串丨串\u4f2d丬仱丱", 2052343073);
+        public static readonly string DetailStep = global::Module1.SERT("丰并串丨串\u4f2d丬仱丱", 2052343073);
         /// <summary>Separates the entries of Cfg.FilterUrls.</summary>
-        public const string SEV = ";";
+        public const string FilterUrlSeparator = ";";
         private string code;
         private string name;
         private string lastProcess;

@@ -17,7 +17,7 @@ namespace Obsalin
         private async Task ReadyCrawling()
         {
             var step = 0;
-            Session.LastProcess = SERT("丰并串丨串\u4f2d丬仱丱", 2052343073);
+            Session.LastProcess = AppSession.DetailStep;
             var url = "";
             try
             {

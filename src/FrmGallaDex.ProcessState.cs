@@ -50,7 +50,7 @@ namespace Obsalin
             BtnContinue.Visible = false;
             string lp = Session.LastProcess;
 
-            if (lp == AppSession.SossN)
+            if (lp == AppSession.DetailStep)
             {
                 SetProcessingState();
                 GetDetail();
@@ -76,7 +76,7 @@ namespace Obsalin
 
             if (!String.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
-                string[] vs = Session.Cfg.FilterUrls.Split($" {AppSession.SEV} ", StringSplitOptions.None);
+                string[] vs = Session.Cfg.FilterUrls.Split($" {AppSession.FilterUrlSeparator} ", StringSplitOptions.None);
 
                 Browser.InitFilterUrl(vs, CoreWebView2WebResourceContext.All);
             }

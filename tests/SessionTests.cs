@@ -16,7 +16,7 @@ namespace Obsalin.Tests
                 var id = Guid.NewGuid().ToString("N");
                 using (var first = new Plugin(accountId: id, prepare: s =>
                 {
-                    s.LastProcess = AppSession.SossN;
+                    s.LastProcess = AppSession.DetailStep;
                     s.IsProcessing = true;
                     for (var i = 1; i <= 3; i++)
                         s.Targets.Add(new LeadTarget(i.ToString(), "Item " + i, Ui.Site($"item-{i}.html"), "Test", ""));
