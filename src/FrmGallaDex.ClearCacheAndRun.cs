@@ -6,7 +6,7 @@ namespace Obsalin
 {
 	public partial class FrmGallaDex : FrmWithCallBack
 	{
-		private async void btnLogout_ClickAsync(object sender, EventArgs e)
+		private async void MnClearCache_Click(object sender, EventArgs e)
 		{
 			bool Confirmed = ShowAskDialog(Module1.SERT("", 617821478), Module1.SERT("", 119868408), UIStyle.Orange);
 			if (Confirmed)

@@ -317,7 +317,7 @@ namespace Obsalin
             BtnOtherOptions.TabIndex = 11;
             BtnOtherOptions.Text = global::Module1.SERT("", 1802351366);
             BtnOtherOptions.ZoomScaleRect = new Rectangle(0, 0, 0, 0);
-            BtnOtherOptions.Click += BtnSetting_Click;
+            BtnOtherOptions.Click += BtnOtherOptions_Click;
             // 
             // BtnActions
             // 
@@ -544,7 +544,7 @@ namespace Obsalin
             MnClearCache.Name = global::Module1.SERT("", 156598805);
             MnClearCache.Size = new Size(162, 26);
             MnClearCache.Text = global::Module1.SERT("", 1623111150);
-            MnClearCache.Click += btnLogout_ClickAsync;
+            MnClearCache.Click += MnClearCache_Click;
             // 
             // MnTest
             // 

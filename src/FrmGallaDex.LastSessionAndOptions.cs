@@ -51,7 +51,7 @@ namespace Obsalin
             }
         }
 
-        private async void BtnSetting_Click(object sender, EventArgs e)
+        private async void BtnOtherOptions_Click(object sender, EventArgs e)
         {
             var oldFilterUrls = Session.Cfg.FilterUrls;
             var frmSetting = new FrmGallaDexSetting(Session);
