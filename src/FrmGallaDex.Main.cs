@@ -108,7 +108,7 @@ namespace Obsalin
         private void StopScrape()
         {
             Session.IsProcessing = false;
-            AfterLoginPrc();
+            SetStoppedState();
             CloseWait();
         }
 
@@ -183,7 +183,7 @@ namespace Obsalin
             Session.Category = Category.Text;
             SetProcessingState();
             viewWebView_Click(sender, e);
-            GetDetail();
+            StartScrape();
         }
 
         private void BtnContinue_Click(object sender, EventArgs e)

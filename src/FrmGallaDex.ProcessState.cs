@@ -12,7 +12,7 @@ namespace Obsalin
             Progres.Value = Progres.Value + 1;
         }
 
-        void AfterLoginPrc()
+        void SetStoppedState()
         {
             Session.IsStopScroll = true;
             Session.IsProcessing = false;
@@ -53,7 +53,7 @@ namespace Obsalin
             if (lp == AppSession.DetailStep)
             {
                 SetProcessingState();
-                GetDetail();
+                StartScrape();
             }
         }
 

@@ -20,7 +20,7 @@ namespace Obsalin
 			}
 		}
 
-		public async void GetDetail()
+		public async void StartScrape()
 		{
 			int Step = 0;
 			try
