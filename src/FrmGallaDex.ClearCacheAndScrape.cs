@@ -8,8 +8,8 @@ namespace Obsalin
 	{
 		private async void MnClearCache_Click(object sender, EventArgs e)
 		{
-			bool Confirmed = ShowAskDialog(Module1.SERT("", 617821478), Module1.SERT("", 119868408), UIStyle.Orange);
-			if (Confirmed)
+			bool confirmed = ShowAskDialog(Module1.SERT("", 617821478), Module1.SERT("", 119868408), UIStyle.Orange);
+			if (confirmed)
 			{
 				string ret = await WebView2Helper.ClearCache(Browser.WebView);
 				if (!string.IsNullOrEmpty(ret))
@@ -22,32 +22,31 @@ namespace Obsalin
 
 		public async void StartScrape()
 		{
-			int Step = 0;
+			int step = 0;
 			try
 			{
-				Step = 1;
+				step = 1;
 				Session.LastProcess = Module1.SERT("", 883527336);
-				Step = 2;
+				step = 2;
 				int wait = new RandomGenerator().RandomNumber(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
 				ShowWaiting(wait);
 				await Task.Delay(wait * 1000);
 
-				Step = 6;
+				step = 6;
 				var ret = await Driver.FindElementSafe(Module1.SERT("", 1620987536), true);
 				if (ret != null)
 				{
-					Step = 7;
+					step = 7;
 					StopScrape();
 					AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("", 1683246064), true);
 					ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, true);
 					return;
 				}
 
-				Step = 7;
+				step = 7;
 				await ExtractDataAsync();
-				int count = Session.Targets.Count;
-				Step = 8;
-				if (count > 0)
+				step = 8;
+				if (Session.Targets.Count > 0)
 				{
 					if (!Session.IsProcessing)
 					{
@@ -64,7 +63,7 @@ namespace Obsalin
 			}
 			catch (Exception ex)
 			{
-				AddLog(string.Format(Module1.SERT("", 1623040955), Step, ex.Message), Module1.SERT("酃酴酴酩酴", 1246990598), true);
+				AddLog(string.Format(Module1.SERT("", 1623040955), step, ex.Message), Module1.SERT("酃酴酴酩酴", 1246990598), true);
 				StopScrape();
 			}
 		}

@@ -57,11 +57,11 @@ namespace Obsalin
                     {
                         step = 6;
                         var userUrl = "";
-                        var eluserlink = await WebView2Helper.FindElementSafe(Driver, SERT("汦注洧汨汧洤汦涵潩汲汰汣浧洢淥汤汧洭", 1823187755), true);
-                        if (eluserlink != null)
+                        var elUserLink = await WebView2Helper.FindElementSafe(Driver, SERT("汦注洧汨汧洤汦涵潩汲汰汣浧洢淥汤汧洭", 1823187755), true);
+                        if (elUserLink != null)
                         {
-                            userUrl = await eluserlink.GetAttributeAsync<string>(SERT("\u1CFC᳦ᳱᳲ", 623844500));
-                            lead.Name = await eluserlink.GetInnerTextAsync();
+                            userUrl = await elUserLink.GetAttributeAsync<string>(SERT("\u1CFC᳦ᳱᳲ", 623844500));
+                            lead.Name = await elUserLink.GetInnerTextAsync();
                         }
                         step = 7;
                         if (lead.Name == SERT("", 932631172))
@@ -90,10 +90,10 @@ namespace Obsalin
                             }
 
                             step = 11;
-                            var el4 = await WebView2Helper.FindElementSafe(Driver, SERT("廤慌廤慍廤\u4877慌慍慌𪪦冮廬慪廭慬廭慬冮慌慍慌慪廤\u4877慌慍慌廳廦\u4878慪廬慳廤慪慬廤慪慪廤慪慪冮廤廬慪廭廴慪廭慪廤慪慪冮廤廨慪廭慬廭慬廦慬冮廬廬廭廩廫慴廦慬廱廳廨慶廡廪廦慬\u486d慭慳廳廫慴廦慬廱廳廩慶廡廪廩廡廭慮廦慬冦慸廡廩廦慬冦慸\u486d慭慳廩廡廭慮廦\u604b冨廳廫慴廦慬廱廳廪廩戾廴廭廦廤戾戮戫戩戱戨付么聾常褌ḡ䠄序堛搕扨", 1049647355), true);
-                            if (el4 != null)
+                            var elPhone = await WebView2Helper.FindElementSafe(Driver, SERT("廤慌廤慍廤\u4877慌慍慌𪪦冮廬慪廭慬廭慬冮慌慍慌慪廤\u4877慌慍慌廳廦\u4878慪廬慳廤慪慬廤慪慪廤慪慪冮廤廬慪廭廴慪廭慪廤慪慪冮廤廨慪廭慬廭慬廦慬冮廬廬廭廩廫慴廦慬廱廳廨慶廡廪廦慬\u486d慭慳廳廫慴廦慬廱廳廩慶廡廪廩廡廭慮廦慬冦慸廡廩廦慬冦慸\u486d慭慳廩廡廭慮廦\u604b冨廳廫慴廦慬廱廳廪廩戾廴廭廦廤戾戮戫戩戱戨付么聾常褌ḡ䠄序堛搕扨", 1049647355), true);
+                            if (elPhone != null)
                             {
-                                var resultNow = await el4.GetInnerTextAsync();
+                                var resultNow = await elPhone.GetInnerTextAsync();
                                 resultNow = global::Extensions.ReplaceByEmpty(resultNow, new[]
                                 {
                                     SERT("\uF43B", 1497166870),
@@ -123,23 +123,22 @@ namespace Obsalin
                                 var elUserAlamat = await WebView2Helper.FindElementsSafe(Driver, SERT("廄塘廊廪礓爅塨禄禱祘塕廟祐禷", 1947712318), true);
                                 if (elUserAlamat != null)
                                 {
-                                    var alamatUserResult =
+                                    lead.Address =
                                         await elUserAlamat[0].EvaluateFunctionAsync<string>(SERT("", 1184923190), elUserAlamat[0]);
-                                    lead.Address = alamatUserResult;
                                 }
                                 step = 14;
                                 lead.Category = Session.Category;
                                 await Browser.NavigateToAsync(userUrl);
                                 await Task.Delay(2000);
-                                var wd = await Driver.XPathAsync(SERT("轡輩銡转阥险降阤阡阘险降辥轢輎辡辥阡隢阡靍限降阥险降静降轩轶辥阤阥阮阘险降静降轩轶辥阤阥阮阘险降阘阥阥险降阪阥阚阘险降险降轵轥阥阮阘险降阀阚阬阥险降阢阚阥阣\ue505阥阣阤阚队队阚阪阣\xe16多翵罬翠モ㴺◽Ń幄爎", 1373150256));
-                                if (wd.Length > 0)
+                                var elEmail = await Driver.XPathAsync(SERT("轡輩銡转阥险降阤阡阘险降辥轢輎辡辥阡隢阡靍限降阥险降静降轩轶辥阤阥阮阘险降静降轩轶辥阤阥阮阘险降阘阥阥险降阪阥阚阘险降险降轵轥阥阮阘险降阀阚阬阥险降阢阚阥阣\ue505阥阣阤阚队队阚阪阣\xe16多翵罬翠モ㴺◽Ń幄爎", 1373150256));
+                                if (elEmail.Length > 0)
                                 {
-                                    lead.Email = await wd[0].EvaluateFunctionAsync<string>(SERT("墫塦塩塢坁塦塦坁廤慠慦慪慨慪拧墘ity墘墘塤墥ment墘墘塢墫href墘墘", 700771548), wd[0]);
+                                    lead.Email = await elEmail[0].EvaluateFunctionAsync<string>(SERT("墫塦塩塢坁塦塦坁廤慠慦慪慨慪拧墘ity墘墘塤墥ment墘墘塢墫href墘墘", 700771548), elEmail[0]);
                                 }
                                 step = 12;
-                                var detatilEmail =
+                                var detailEmail =
                                     Result.Datas.FirstOrDefault(y => y.Email == lead.Email);
-                                if (detatilEmail != null)
+                                if (detailEmail != null)
                                 {
                                     lead.Email = "";
                                 }
@@ -188,7 +187,7 @@ namespace Obsalin
                 step = 24;
                 var timeout = 10000;
                 var timer = 0;
-                while (this.Result.Datas.Count(x => x.Progres < 2) != 0)
+                while (Result.Datas.Count(x => x.Progres < 2) != 0)
                 {
                     await Task.Delay(100);
                     timer++;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using WebView2.DevTools.Dom;
 
 namespace Obsalin
 {
@@ -18,14 +19,14 @@ namespace Obsalin
 				while (true)
 				{
 					step = 3;
-					WebView2.DevTools.Dom.HtmlElement[] items = await WebView2Helper.WaitElementsSafe(Driver, "//div[@id='srp-river-results']//ul/li[contains(@class, 's-card') and not(contains(@class, 's-card--placeholder')) and not(contains(@class, 's-card--auto-placement'))]", true, 30000);
+					HtmlElement[] items = await WebView2Helper.WaitElementsSafe(Driver, "//div[@id='srp-river-results']//ul/li[contains(@class, 's-card') and not(contains(@class, 's-card--placeholder')) and not(contains(@class, 's-card--auto-placement'))]", true, 30000);
 					if (items.Length == 0)
 					{
 						AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("搸搏搏搒搏", 875848829), true);
 						StopScrape();
 					}
 					step = 4;
-					foreach (WebView2.DevTools.Dom.HtmlElement item in items)
+					foreach (HtmlElement item in items)
 					{
 						if (Session.Targets.Count >= Session.TargetLimit)
 						{
@@ -33,7 +34,7 @@ namespace Obsalin
 						}
 						await item.EvaluateFunctionAsync("");
 						step = 5;
-						WebView2.DevTools.Dom.HtmlElement[] links = await item.XPathAsync(Module1.SERT("ẤấấừốỊỮừỾừầỾợỾỦữỗ", 979181194));
+						HtmlElement[] links = await item.XPathAsync(Module1.SERT("ẤấấừốỊỮừỾừầỾợỾỦữỗ", 979181194));
 						if (links.Length > 0)
 						{
 							data.Url = await links[0].GetAttributeAsync(Module1.SERT("꒒ꒈ꒟꒜", 585147642));
@@ -44,7 +45,7 @@ namespace Obsalin
 						{
 							step = 8;
 							string extId = data.Url.GetAfter(Module1.SERT("癗", 1878881800));
-							if (Session.Targets.Where((LeadTarget x) => x.TargetId == extId).Count() == 0)
+							if (!Session.Targets.Any(x => x.TargetId == extId))
 							{
 								Session.Targets.Add(new LeadTarget(extId, data.Name, data.Url, ToolCode, Session.SearchKeyword));
 							}
@@ -56,7 +57,7 @@ namespace Obsalin
 						AddLog(string.Format("DEBUG====> [{0}] - [{1}] - [{2}]", Session.Page, items.Length, Session.Targets.Count), Module1.SERT("ྮྉཱྀྈ", 1677987815), true);
 					}
 					step = 9;
-					WebView2.DevTools.Dom.HtmlElement nextLink = await WebView2Helper.FindElementSafe(Driver, "//div[@id='srp-river-answer--RIVER_QUESTIONS_V3']//div[contains(@class, 'pagination')]/a", true);
+					HtmlElement nextLink = await WebView2Helper.FindElementSafe(Driver, "//div[@id='srp-river-answer--RIVER_QUESTIONS_V3']//div[contains(@class, 'pagination')]/a", true);
 					if (nextLink == null)
 					{
 						AddLog(Sunny.UI.BaseConfig<CT>.Current.LinkNextPageNotFound, "", true);
@@ -68,7 +69,7 @@ namespace Obsalin
 						AddLog(string.Format("", Sunny.UI.BaseConfig<CT>.Current.ReachedLimitTarget, Session.TargetLimit, Sunny.UI.BaseConfig<CT>.Current.Data), Module1.SERT("⎿⎘⎐⎙", 257500150), true);
 						break;
 					}
-					Session.Page = Session.Page + 1;
+					Session.Page++;
 					AddLog(string.Format("", Sunny.UI.BaseConfig<CT>.Current.GoToPage, Session.Page), Module1.SERT("﹦﹁﹉﹀", 1352465967), true);
 					int waitBefore = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
 					ShowWaiting(waitBefore);

@@ -60,8 +60,7 @@ namespace Obsalin
             if (frmSetting.IsOK)
             {
                 SaveSession(true);
-                var newFilterUrls = Session.Cfg.FilterUrls;
-                if (oldFilterUrls != newFilterUrls)
+                if (oldFilterUrls != Session.Cfg.FilterUrls)
                 {
                     if (Driver != null)
                         await Driver.DisposeAsync();

@@ -21,18 +21,17 @@ namespace Obsalin
                 string category = GetCategoryId(Session.Category);
 
                 step = 3;
-                string IdMbm = UrlUtama + global::Module1.SERT("ϱ", 1120666590) + category;
+                string url = UrlUtama + global::Module1.SERT("ϱ", 1120666590) + category;
                 step = 4;
                 if (Browser != null)
                 {
                     Browser.WebView.Stop();
-                    await Browser.NavigateAndWaitAsync(IdMbm, 30000);
+                    await Browser.NavigateAndWaitAsync(url, 30000);
                 }
             }
             catch (Exception ex)
             {
-                string Message = $@"Error at step {step}: {ex.Message}";
-                AddLog(Message, global::Module1.SERT("\u0CDB೬೬ೱ೬", 1539902622), true);
+                AddLog($"Error at step {step}: {ex.Message}", global::Module1.SERT("\u0CDB೬೬ೱ೬", 1539902622), true);
             }
         }
     }

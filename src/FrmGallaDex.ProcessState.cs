@@ -6,10 +6,9 @@ namespace Obsalin
 {
     public partial class FrmGallaDex : Obsalin.FrmWithCallBack
     {
-        #region ---
         void IncrementProgress()
         {
-            Progres.Value = Progres.Value + 1;
+            Progres.Value++;
         }
 
         void SetStoppedState()
@@ -48,9 +47,8 @@ namespace Obsalin
         void ResumeLastProcess()
         {
             BtnContinue.Visible = false;
-            string lp = Session.LastProcess;
 
-            if (lp == AppSession.DetailStep)
+            if (Session.LastProcess == AppSession.DetailStep)
             {
                 SetProcessingState();
                 StartScrape();
@@ -76,11 +74,10 @@ namespace Obsalin
 
             if (!String.IsNullOrEmpty(Session.Cfg.FilterUrls))
             {
-                string[] vs = Session.Cfg.FilterUrls.Split($" {AppSession.FilterUrlSeparator} ", StringSplitOptions.None);
+                string[] urls = Session.Cfg.FilterUrls.Split($" {AppSession.FilterUrlSeparator} ", StringSplitOptions.None);
 
-                Browser.InitFilterUrl(vs, CoreWebView2WebResourceContext.All);
+                Browser.InitFilterUrl(urls, CoreWebView2WebResourceContext.All);
             }
         }
-        #endregion
     }
 }
