@@ -41,20 +41,20 @@ namespace Obsalin
             LblInterval.Font = LblLogin.Font;
             LblIntervalList = Label(TabOptions, 20, 268, 150);
             IntervalListMin = Box(TabOptions, 180, 265, 50);
-            uiLabel11 = Label(TabOptions, 235, 268, 15);
+            LblIntervalListTo = Label(TabOptions, 235, 268, 15);
             IntervalListMax = Box(TabOptions, 255, 265, 50);
             LblSecond1 = Label(TabOptions, 310, 268, 100);
             LblIntervalNextPage = Label(TabOptions, 20, 300, 150);
             IntervalNextPageMin = Box(TabOptions, 180, 297, 50);
-            uiLabel7 = Label(TabOptions, 235, 300, 15);
+            LblIntervalNextPageTo = Label(TabOptions, 235, 300, 15);
             IntervalNextPageMax = Box(TabOptions, 255, 297, 50);
             LblSecond2 = Label(TabOptions, 310, 300, 100);
             LblIntervalDetail = Label(TabOptions, 20, 332, 150);
             IntervalDetailMin = Box(TabOptions, 180, 329, 50);
-            uiLabel1 = Label(TabOptions, 235, 332, 15);
+            LblIntervalDetailTo = Label(TabOptions, 235, 332, 15);
             IntervalDetailMax = Box(TabOptions, 255, 329, 50);
             LblSecond3 = Label(TabOptions, 310, 332, 100);
-            uiLabel11.Text = uiLabel7.Text = uiLabel1.Text = "-";
+            LblIntervalListTo.Text = LblIntervalNextPageTo.Text = LblIntervalDetailTo.Text = "-";
             foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax })
                 box.Type = UITextBox.UIEditType.Integer;
 

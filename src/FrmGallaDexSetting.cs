@@ -21,14 +21,14 @@ namespace Obsalin
         private UILabel LblSecond1;
         private UITextBox IntervalListMin;
         private UILabel LblIntervalList;
-        private UILabel uiLabel11;
+        private UILabel LblIntervalListTo;
         private UITextBox IntervalListMax;
-        private UILabel uiLabel7;
+        private UILabel LblIntervalNextPageTo;
         private UITextBox IntervalNextPageMax;
         private UILabel LblSecond2;
         private UITextBox IntervalNextPageMin;
         private UILabel LblIntervalNextPage;
-        private UILabel uiLabel1;
+        private UILabel LblIntervalDetailTo;
         private UITextBox IntervalDetailMax;
         private UILabel LblSecond3;
         private UITextBox IntervalDetailMin;
@@ -74,8 +74,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -200,12 +199,12 @@ namespace Obsalin
                 if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                 {
                     string prefix = StringHelper.GetBetween(PhoneFormat.Text, "(", ")");
-                    var spl = Extensions.Split(FilterPhoneInitial.Text, ";", StringSplitOptions.None);
-                    List<string> lst1 = new List<string>();
-                    foreach(var s in spl)
-                        lst1.Add(prefix + s + "##");
+                    var initials = Extensions.Split(FilterPhoneInitial.Text, ";", StringSplitOptions.None);
+                    List<string> patterns = new List<string>();
+                    foreach(var s in initials)
+                        patterns.Add(prefix + s + "##");
                      
-                    str = string.Join(",", lst1);
+                    str = string.Join(",", patterns);
                 }
             }
             catch (Exception ex)
