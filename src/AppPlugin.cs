@@ -9,8 +9,8 @@ namespace Obsalin
 	public class AppPlugin : IPlugin2
 	{
 		public readonly Account Account;
-		public readonly FrmGallaDex FrmPlugin = null;
-		public readonly FrmTemplate FrmTemplate = null;
+		public readonly FrmGallaDex FrmPlugin;
+		public readonly FrmTemplate FrmTemplate;
 
 		public AppPlugin(Account account, dynamic frmMenu)
 		{
@@ -35,7 +35,6 @@ namespace Obsalin
 		public void Stop()
 		{
 			FrmPlugin.Close();
-
 		}
 
 		public void ResetCount()
