@@ -38,8 +38,8 @@ namespace Obsalin
 				{
 					step = 7;
 					StopScrape();
-					AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("", 1683246064), true);
-					ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, true);
+					AddLog(BaseConfig<CT>.Current.NoResultStop, Module1.SERT("", 1683246064), true);
+					ShowWarningDialog(BaseConfig<CT>.Current.NoResultStop, true);
 					return;
 				}
 
@@ -57,7 +57,7 @@ namespace Obsalin
 				else
 				{
 					Session.IsStopScroll = true;
-					AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("넄넣넫넢", 1003598157), true);
+					AddLog(BaseConfig<CT>.Current.NoResultStop, Module1.SERT("넄넣넫넢", 1003598157), true);
 					StopScrape();
 				}
 			}

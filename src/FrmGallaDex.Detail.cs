@@ -196,7 +196,7 @@ namespace Obsalin
 
                 step = 25;
                 Browser.WebView.CoreWebView2.Navigate(url);
-                var scrapeFinish = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace(SERT("ᾌᾺᾣᾗΆᾣᾰ", 466423467),
+                var scrapeFinish = BaseConfig<CT>.Current.Completed.Replace(SERT("ᾌᾺᾣᾗΆᾣᾰ", 466423467),
                     ToolName);
                 AddLog(scrapeFinish, SERT("ꟹ\uA7DEꟖ\uA7DF", 407152560), true);
                 this.ShowSuccessDialog(scrapeFinish, true);

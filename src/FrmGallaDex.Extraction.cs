@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Sunny.UI;
 using WebView2.DevTools.Dom;
 
 namespace Obsalin
@@ -22,7 +23,7 @@ namespace Obsalin
 					HtmlElement[] items = await WebView2Helper.WaitElementsSafe(Driver, "//div[@id='srp-river-results']//ul/li[contains(@class, 's-card') and not(contains(@class, 's-card--placeholder')) and not(contains(@class, 's-card--auto-placement'))]", true, 30000);
 					if (items.Length == 0)
 					{
-						AddLog(Sunny.UI.BaseConfig<CT>.Current.NoResultStop, Module1.SERT("搸搏搏搒搏", 875848829), true);
+						AddLog(BaseConfig<CT>.Current.NoResultStop, Module1.SERT("搸搏搏搒搏", 875848829), true);
 						StopScrape();
 					}
 					step = 4;
@@ -60,17 +61,17 @@ namespace Obsalin
 					HtmlElement nextLink = await WebView2Helper.FindElementSafe(Driver, "//div[@id='srp-river-answer--RIVER_QUESTIONS_V3']//div[contains(@class, 'pagination')]/a", true);
 					if (nextLink == null)
 					{
-						AddLog(Sunny.UI.BaseConfig<CT>.Current.LinkNextPageNotFound, "", true);
+						AddLog(BaseConfig<CT>.Current.LinkNextPageNotFound, "", true);
 						break;
 					}
 					if (Session.Targets.Count >= Session.TargetLimit)
 					{
 						Session.IsStopScroll = true;
-						AddLog(string.Format("", Sunny.UI.BaseConfig<CT>.Current.ReachedLimitTarget, Session.TargetLimit, Sunny.UI.BaseConfig<CT>.Current.Data), Module1.SERT("⎿⎘⎐⎙", 257500150), true);
+						AddLog(string.Format("", BaseConfig<CT>.Current.ReachedLimitTarget, Session.TargetLimit, BaseConfig<CT>.Current.Data), Module1.SERT("⎿⎘⎐⎙", 257500150), true);
 						break;
 					}
 					Session.Page++;
-					AddLog(string.Format("", Sunny.UI.BaseConfig<CT>.Current.GoToPage, Session.Page), Module1.SERT("﹦﹁﹉﹀", 1352465967), true);
+					AddLog(string.Format("", BaseConfig<CT>.Current.GoToPage, Session.Page), Module1.SERT("﹦﹁﹉﹀", 1352465967), true);
 					int waitBefore = new RandomGenerator().RandomNumber(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
 					ShowWaiting(waitBefore);
 					await Task.Delay(waitBefore * 1000);

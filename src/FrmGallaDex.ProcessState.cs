@@ -4,7 +4,7 @@ using System;
 
 namespace Obsalin
 {
-    public partial class FrmGallaDex : Obsalin.FrmWithCallBack
+    public partial class FrmGallaDex : FrmWithCallBack
     {
         void IncrementProgress()
         {
